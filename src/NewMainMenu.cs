@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 
-using Romens.Common.Win;
+using Ixtarix.Common.Win;
 
 namespace ERP.Menu.Classic
 {
