@@ -174,6 +174,7 @@ namespace ERP.Menu.Classic
                                 item.OtherInformation = null;
                             item.ExePath = hashTable["ExePath"].ToString();
                             item.ReportGuid = hashTable["ReportGuid"].ToString();
+                            item.IsCheckInit = hashTable["IsCheckInit"].ToString();
                             item.Top = top;
                             item.Left = left;
                             item.Visible = true;

@@ -161,11 +161,14 @@ namespace ERP.Menu.Classic
         }
 
         /// <summary>
-        /// Focusing an item makes it current and tells the host at once. DoEvents lets the new look
-        /// paint before the host handles the event. ItemClick is raised without a null check.
+        /// Focusing an item makes it current and tells the host at once, unless RefreshScreen is
+        /// set. DoEvents lets the new look paint before the host handles the event. ItemClick is
+        /// raised without a null check.
         /// </summary>
         void item_ItemEnter(object sender, ClickedArgs e)
         {
+            if (refreshScreen)
+                return;
             currItem.BtnStatus = 0;
             ((SubSystemItem)sender).BtnStatus = 1;
             currItem = (SubSystemItem)sender;
