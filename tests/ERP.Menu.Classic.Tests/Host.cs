@@ -78,10 +78,12 @@ namespace ERP.Menu.Classic.Tests
             return host;
         }
 
-        public static Host<NewMainMenu> Second(MenuDataClass data)
+        public static Host<NewMainMenu> Second(MenuDataClass data, Action<NewMainMenu> setup = null)
         {
             NewMainMenu menu = new NewMainMenu();
             menu.MainMenuData = data;
+            if (setup != null)
+                setup(menu);
             Host<NewMainMenu> host = new Host<NewMainMenu>(menu);
             menu.ItemClick += (s, e) => host.Record("Item", e);
             menu.MenuTopItemClick += (s, e) => host.Record("Top", e);

@@ -35,6 +35,21 @@ namespace ERP.Menu.Classic.Tests
                 Hosts.Raise(rows[2], "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal("1", host.Last["Item"].IsCheckInit);
             }
+
+            using (var host = Hosts.Second(MenuData.Build(), m => m.IsDoubleClick = true))
+            {
+                host.Press("TA");
+                Control caption = host.Find("X1").Controls["lblCaption"];
+                Hosts.Raise(caption, "OnClick", EventArgs.Empty);
+                Assert.False(host.Last.ContainsKey("Item"));
+                Hosts.Raise(caption, "OnDoubleClick", EventArgs.Empty);
+                Assert.Equal("X1.exe", host.Last["Item"].ExePath);
+            }
+
+            using (var host = Hosts.Second(null))
+            {
+                Assert.Empty(host.Menu.Controls["menuTopItems1"].Controls);
+            }
         }
     }
 }
