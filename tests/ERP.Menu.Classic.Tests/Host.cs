@@ -93,6 +93,17 @@ namespace ERP.Menu.Classic.Tests
             return host;
         }
 
+        /// <summary>In double-click mode, a click on function X1 launches nothing and a double click does.</summary>
+        public static void AssertOnlyADoubleClickLaunches<TMenu>(Host<TMenu> host) where TMenu : Control
+        {
+            host.Press("TA");
+            Control caption = host.Find("X1").Controls["lblCaption"];
+            Raise(caption, "OnClick", EventArgs.Empty);
+            Assert.False(host.Last.ContainsKey("Item"));
+            Raise(caption, "OnDoubleClick", EventArgs.Empty);
+            Assert.Equal("X1.exe", host.Last["Item"].ExePath);
+        }
+
         /// <summary>Raises a protected On... method of a control, as the mouse or keyboard would.</summary>
         public static void Raise(Control control, string method, EventArgs e)
         {

@@ -38,12 +38,7 @@ namespace ERP.Menu.Classic.Tests
 
             using (var host = Hosts.Second(MenuData.Build(), m => m.IsDoubleClick = true))
             {
-                host.Press("TA");
-                Control caption = host.Find("X1").Controls["lblCaption"];
-                Hosts.Raise(caption, "OnClick", EventArgs.Empty);
-                Assert.False(host.Last.ContainsKey("Item"));
-                Hosts.Raise(caption, "OnDoubleClick", EventArgs.Empty);
-                Assert.Equal("X1.exe", host.Last["Item"].ExePath);
+                Hosts.AssertOnlyADoubleClickLaunches(host);
             }
 
             using (var host = Hosts.Second(null))
