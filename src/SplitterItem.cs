@@ -1,5 +1,3 @@
-using System;
-
 namespace ERP.Menu.Classic
 {
     /// <summary>
