@@ -130,10 +130,9 @@ namespace ERP.Menu.Classic
                         if (hashTable["Name"].ToString() == "-")
                         {
                             SplitterItem item = null;
-                            // Reuse takes the control at the same index, so a rebuild must put a
-                            // separator or an entry at each index in the same order as the
-                            // previous build.
-                            if (cCount > 0)
+                            // Reuse takes the control at the same index when it is a separator;
+                            // an entry there gives way to a new separator at that index.
+                            if (cCount > 0 && this.Controls[i] is SplitterItem)
                             {
                                 item = (SplitterItem)this.Controls[i];
                             }
@@ -141,6 +140,11 @@ namespace ERP.Menu.Classic
                             {
                                 item = new SplitterItem();
                                 this.Controls.Add(item);
+                                if (cCount > 0)
+                                {
+                                    this.Controls.SetChildIndex(item, i);
+                                    this.Controls[i + 1].Dispose();
+                                }
                             }
                             item.Top = top;
                             item.Left = left;
@@ -154,7 +158,7 @@ namespace ERP.Menu.Classic
                         else
                         {
                             FunctionItem item = null;
-                            if (cCount > 0)
+                            if (cCount > 0 && !(this.Controls[i] is SplitterItem))
                             {
                                 item = (FunctionItem)this.Controls[i];
                             }
@@ -162,6 +166,11 @@ namespace ERP.Menu.Classic
                             {
                                 item = new FunctionItem();
                                 this.Controls.Add(item);
+                                if (cCount > 0)
+                                {
+                                    this.Controls.SetChildIndex(item, i);
+                                    this.Controls[i + 1].Dispose();
+                                }
                             }
                             // Code becomes the control name, and Resize compares it with the
                             // current entry.

@@ -229,6 +229,7 @@ namespace ERP.Menu.Classic
                 if (mainMenuData == null) return;
                 dtTopMenu = mainMenuData.Tables[mainMenuData.Table_MenuTopClass];
                 // Top classes keep the table's row order; no OrderIndex sort is applied here.
+                lstTop.Clear();
                 if (dtTopMenu.Rows.Count > 0)
                 {
                     for (int i = 0; i < dtTopMenu.Rows.Count; i++)

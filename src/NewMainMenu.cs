@@ -341,8 +341,9 @@ namespace ERP.Menu.Classic
                 if (this.mainMenuData == null) return;
 
                 // Each row becomes a Hashtable holding Guid, Code and Name as strings. lstTop is
-                // appended to, not cleared, before it is handed to the top-level panel.
+                // cleared first, so a second call does not add the top classes again.
                 dtTopMenu = mainMenuData.Tables[mainMenuData.Table_MenuTopClass];
+                this.lstTop.Clear();
                 if (dtTopMenu.Rows.Count > 0)
                 {
                     for (int i = 0; i < dtTopMenu.Rows.Count; i++)

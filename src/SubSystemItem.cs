@@ -14,6 +14,7 @@ namespace ERP.Menu.Classic
         string guid = "";
         int btnStatus = 0;
         string caption = "子系统";
+        Image centerImage;
         //点击事件
         public delegate void ClickedHandler(object sender, ClickedArgs e);
 
@@ -86,6 +87,7 @@ namespace ERP.Menu.Classic
             SetStyle(ControlStyles.UserPaint, true);
             // 该调用是 Windows.Forms 窗体设计器所必需的。
             InitializeComponent();
+            centerImage = picCenter.Image;
 
             // Load and Resize both force the control to the size of pic, so the item always
             // matches its background image.
@@ -168,9 +170,8 @@ namespace ERP.Menu.Classic
 
         public void SetImage(Image imgCenter)
         {
-            // A null image is ignored so the icon from resources stays.
-            if (imgCenter != null)
-                this.picCenter.Image = imgCenter;
+            // A null image puts back the icon from resources, also on a reused item.
+            this.picCenter.Image = imgCenter ?? centerImage;
         }
     }
 

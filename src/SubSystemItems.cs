@@ -96,6 +96,7 @@ namespace ERP.Menu.Classic
                     // A missing key yields null, which also skips the image.
                     if (hashTable["FImage"] != DBNull.Value)
                         countBytes = (byte[])hashTable["FImage"];
+                    item.SetImage(null);
                     if (countBytes != null)
                     {
                         try

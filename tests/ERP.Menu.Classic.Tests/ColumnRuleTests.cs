@@ -42,6 +42,70 @@ namespace ERP.Menu.Classic.Tests
         }
 
         [Fact]
+        public void ASecondCreateItemsBuildsEachTopClassOnce()
+        {
+            using (var host = Hosts.Classic(MenuData.Build()))
+            {
+                host.Menu.CreateItems();
+                host.Menu.ShowControls();
+                Assert.Equal(new[] { "TA", "TB", "TEMPTY" }, host.Column("menuTopItems1"));
+            }
+            using (var host = Hosts.Second(MenuData.Build()))
+            {
+                host.Menu.CreateItems();
+                host.Menu.ShowControls();
+                Assert.Equal(new[] { "TA", "TB", "TEMPTY" }, host.Column("menuTopItems1"));
+            }
+        }
+
+        [Fact]
+        public void ARebuiltFunctionColumnHoldsTheKindThatEachRowAsksFor()
+        {
+            MenuDataClass data = MenuData.Build();
+            MenuData.Function(data, "SEP1", "SA1", "F1", 0)["Name"] = "-";
+            MenuData.Function(data, "X5", "SA1", "F1", 2);
+            using (var host = Hosts.Classic(data))
+            {
+                var captions = Hosts.ClosingDialogs(() =>
+                {
+                    host.Press("TA");
+                    host.Press("F1");
+                    Control[] rows = MainMenuTests.Visible(host.Menu.Controls["functionItems2"]);
+                    Assert.IsType<SplitterItem>(rows[0]);
+                    Assert.Equal(new[] { "X3", "X5" }, rows.Skip(1).Select(r => r.Name));
+                    Hosts.Raise(rows[1].Controls["lblCaption"], "OnClick", EventArgs.Empty);
+                    Assert.Equal("X3.exe", host.Last["Item"].ExePath);
+
+                    host.Press("F0");
+                    rows = MainMenuTests.Visible(host.Menu.Controls["functionItems2"]);
+                    Assert.Equal(new[] { "X1", "X2" }, new[] { rows[0].Name, rows[2].Name });
+                    Assert.IsNotType<SplitterItem>(rows[0]);
+                    Assert.IsType<SplitterItem>(rows[1]);
+                    Assert.Equal("", rows[1].Controls["lblCaption"].Text);
+                    host.Last.Remove("Item");
+                    Hosts.Raise(rows[1].Controls["lblCaption"], "OnClick", EventArgs.Empty);
+                    Assert.False(host.Last.ContainsKey("Item"));
+                });
+                Assert.Empty(captions);
+            }
+        }
+
+        [Fact]
+        public void ASubsystemWithNoImageShowsTheDesignersIconOnAReusedButton()
+        {
+            MenuDataClass data = MenuData.Build();
+            MemoryStream png = new MemoryStream();
+            new Bitmap(20, 10).Save(png, ImageFormat.Png);
+            data.Tables["MenuSubSystem"].Select("Code = 'SA1'")[0]["FImage"] = png.ToArray();
+            using (var host = Hosts.Classic(data))
+            {
+                host.Press("TA");
+                host.Press("TB");
+                Assert.Equal(new Size(45, 40), ((PictureBox)host.Find("SB1").Controls["picCenter"]).Image.Size);
+            }
+        }
+
+        [Fact]
         public void ASubsystemImageBecomesItsIconAndBytesThatAreNoImageShowAMessage()
         {
             MenuDataClass data = MenuData.Build();
