@@ -127,12 +127,23 @@ namespace ERP.Menu.Classic
                         // cannot fail.
                         if (hashTable["Name"] == null || hashTable["Name"] == DBNull.Value)
                             hashTable["Name"] = "";
-                        if (hashTable["Name"].ToString() == "-")
+                        // A control of the other kind at this index gives way to a new one of the
+                        // row's kind at the same index, a SplitterItem for "-" and a FunctionItem
+                        // otherwise.
+                        bool isSplitter = hashTable["Name"].ToString() == "-";
+                        if (cCount > 0 && (this.Controls[i] is SplitterItem) != isSplitter)
+                        {
+                            FunctionItem fresh = isSplitter ? new SplitterItem() : new FunctionItem();
+                            this.Controls.Add(fresh);
+                            this.Controls.SetChildIndex(fresh, i);
+                            this.Controls[i + 1].Dispose();
+                        }
+                        if (isSplitter)
                         {
                             SplitterItem item = null;
-                            // Reuse takes the control at the same index when it is a separator;
-                            // an entry there gives way to a new separator at that index.
-                            if (cCount > 0 && this.Controls[i] is SplitterItem)
+                            // Reuse takes the control at the same index, which the replacement
+                            // above has made a separator.
+                            if (cCount > 0)
                             {
                                 item = (SplitterItem)this.Controls[i];
                             }
@@ -140,11 +151,6 @@ namespace ERP.Menu.Classic
                             {
                                 item = new SplitterItem();
                                 this.Controls.Add(item);
-                                if (cCount > 0)
-                                {
-                                    this.Controls.SetChildIndex(item, i);
-                                    this.Controls[i + 1].Dispose();
-                                }
                             }
                             item.Top = top;
                             item.Left = left;
@@ -158,7 +164,7 @@ namespace ERP.Menu.Classic
                         else
                         {
                             FunctionItem item = null;
-                            if (cCount > 0 && !(this.Controls[i] is SplitterItem))
+                            if (cCount > 0)
                             {
                                 item = (FunctionItem)this.Controls[i];
                             }
@@ -166,11 +172,6 @@ namespace ERP.Menu.Classic
                             {
                                 item = new FunctionItem();
                                 this.Controls.Add(item);
-                                if (cCount > 0)
-                                {
-                                    this.Controls.SetChildIndex(item, i);
-                                    this.Controls[i + 1].Dispose();
-                                }
                             }
                             // Code becomes the control name, and Resize compares it with the
                             // current entry.
