@@ -97,7 +97,7 @@ namespace ERP.Menu.Classic
 
 		void FloderItem_Leave(object sender, EventArgs e)
 		{
-			this.btnStatus = 0;
+			this.BtnStatus = 0;
 		}
 
 		void FloderItem_Enter(object sender, EventArgs e)

@@ -78,10 +78,7 @@ namespace ERP.Menu.Classic
         {
             foreach (Control item in Controls)
             {
-                if (item.Name == currItem.Name)
-                {
-                    ((FloderItem)item).Width = this.Width - 12;
-                }
+                ((FloderItem)item).Width = this.Width - 12;
             }
         }
         /// <summary>
@@ -134,12 +131,13 @@ namespace ERP.Menu.Classic
                     item.Top = top;
                     item.Left = left;
                     item.Visible = true;
-                    // The first entry is selected and announced at once. t is called without a
-                    // null check, so ItemClick must have a subscriber before CreateItems runs with
-                    // a non-empty list.
+                    // The first entry is selected, made current and announced at once. t is called
+                    // without a null check, so ItemClick must have a subscriber before CreateItems
+                    // runs with a non-empty list.
                     if (i == 0)
                     {
                         item.BtnStatus = 1;
+                        currItem = item;
                         ClickedArgs args = new ClickedArgs();
                         args.Guid = item.Guid;
                         args.Caption = item.Caption;

@@ -208,14 +208,17 @@ namespace ERP.Menu.Classic
                             item.ItemEnter -= new FunctionItem.EnterHandler(item_ItemEnter);
                             item.ItemEnter += new FunctionItem.EnterHandler(item_ItemEnter);
                             // In double-click mode single clicks are not forwarded. Both modes
-                            // raise the same ItemClick.
+                            // raise the same ItemClick. A reused entry drops the other mode's
+                            // handler.
                             if (isDoubleClick)
                             {
+                                item.ItemClick -= new FunctionItem.ClickedHandler(item_ItemClick);
                                 item.ItemDoubleClick -= new FunctionItem.DoubleClickHandler(item_ItemDoubleClick);
                                 item.ItemDoubleClick += new FunctionItem.DoubleClickHandler(item_ItemDoubleClick);
                             }
                             else
                             {
+                                item.ItemDoubleClick -= new FunctionItem.DoubleClickHandler(item_ItemDoubleClick);
                                 item.ItemClick -= new FunctionItem.ClickedHandler(item_ItemClick);
                                 item.ItemClick += new FunctionItem.ClickedHandler(item_ItemClick);
                             }

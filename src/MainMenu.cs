@@ -134,10 +134,10 @@ namespace ERP.Menu.Classic
                 this.menuTopItems1.Width = 47;
                 // This right-aligns the top-class strip inside Menu_4: 52 - 47 = 5.
                 this.menuTopItems1.Left = this.Menu_4.Width - this.menuTopItems1.Width;
-                // The 200 pixels are the fixed left columns: Menu_4 (52) plus picLeft1/picLeft2
-                // (148). The rest is split evenly between the two function columns. At the design
-                // width of 775, iWidth = (775 - 200) / 2 = 287.
-                int iWidth = this.Width - 200;
+                // The first column's Left (200 at design size) is the fixed left columns: Menu_4
+                // (52) plus picLeft1/picLeft2 (148). The rest is split evenly between the two
+                // function columns. At the design width of 775, iWidth = (775 - 200) / 2 = 287.
+                int iWidth = this.Width - this.functionItems1.Left;
                 iWidth /= 2;
                 this.functionItems1.Width = iWidth;
                 this.functionItems2.Width = iWidth;

@@ -34,6 +34,9 @@ namespace ERP.Menu.Classic
             // ItemEnter.
             this.lblCaption.MouseDown += new MouseEventHandler(this.item_MouseDown);
             this.pic.MouseDown += new MouseEventHandler(this.item_MouseDown);
+            // A click on either child raises ItemClick.
+            this.lblCaption.Click += new System.EventHandler(this.item_Click);
+            this.pic.Click += new System.EventHandler(this.item_Click);
             this.Enter += new System.EventHandler(this.Item_Enter);
             this.Leave += new System.EventHandler(this.MenuTopItem_Leave);
         }

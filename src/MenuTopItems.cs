@@ -38,7 +38,11 @@ namespace ERP.Menu.Classic
         /// </summary>
         public void CreateItems()
         {
-            // Old buttons are removed but not disposed.
+            // Old buttons are disposed, which also removes them from the panel.
+            while (this.Controls.Count > 0)
+            {
+                this.Controls[0].Dispose();
+            }
             this.Controls.Clear();
             if (this.items.Count > 0)
             {

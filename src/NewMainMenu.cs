@@ -241,27 +241,27 @@ namespace ERP.Menu.Classic
                 this.menuTopItems1.Left = this.Menu_4.Width - this.menuTopItems1.Width;
 
                 //设置二级菜单的大小
-                int iWidth = this.Width - 200;
-                // The two function columns share whatever is left after 200 pixels are reserved on
-                // the left, using integer division. At the designer width of 1162 this gives (1162
-                // - 200) / 2 = 481 each.
+                int iWidth = this.Width - this.functionItems1.Left;
+                // The two function columns share whatever is right of the first column's Left,
+                // using integer division. At the designer width of 1162, with the first column at
+                // 300, this gives (1162 - 300) / 2 = 431 each.
                 iWidth = iWidth / 2;
                 functionItems1.Width = iWidth;
                 functionItems2.Width = iWidth;
                 // The second column starts where the first ends. With the designer layout that is
-                // 300 + 481 = 781.
+                // 300 + 431 = 731.
                 functionItems2.Left = this.functionItems1.Left + this.functionItems1.Width; ;
                 // The header image above the first column fills its width minus the Menu_6 cap.
-                // With a 64-wide cap this is 481 - 64 = 417.
+                // With a 64-wide cap this is 431 - 64 = 367.
                 this.Menu_8.Width = this.functionItems1.Width - this.Menu_6.Width;
                 this.picSplitter.Height = this.Height;
                 // The splitter and the second header follow Menu_8. With Menu_8.Left 396 and width
-                // 417, the splitter goes at 813, Menu_7 at 814 and Menu_9 at 814 + Menu_7's width.
+                // 367, the splitter goes at 763, Menu_7 at 764 and Menu_9 at 764 + Menu_7's width.
                 this.picSplitter.Left = this.Menu_8.Left + this.Menu_8.Width;
                 this.Menu_7.Left = this.Menu_8.Left + this.Menu_8.Width + 1;
                 this.Menu_9.Left = this.Menu_7.Left + this.Menu_7.Width;
-                // Menu_9 stretches to the right edge. With Menu_7 78 wide, it starts at 892 and is
-                // 1162 - 892 = 270 wide.
+                // Menu_9 stretches to the right edge. With Menu_7 78 wide, it starts at 842 and is
+                // 1162 - 842 = 320 wide.
                 this.Menu_9.Width = this.Width - this.Menu_7.Left - this.Menu_7.Width;
 
                 functionItems1.Width = iWidth;

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -28,9 +29,10 @@ namespace ERP.Menu.Classic.Tests
                 int width = host.Menu.Width;
                 Control folders = host.Menu.Controls["functionItems1"];
                 Control functions = host.Menu.Controls["functionItems2"];
-                Assert.Equal((width - 200) / 2, folders.Width);
-                Assert.Equal((width - 200) / 2, functions.Width);
+                Assert.Equal((width - folders.Left) / 2, folders.Width);
+                Assert.Equal((width - folders.Left) / 2, functions.Width);
                 Assert.Equal(folders.Right, functions.Left);
+                Assert.InRange(width - functions.Right, 0, 1);
                 Assert.Equal(folders.Width - box("Menu_6").Width, box("Menu_8").Width);
                 Assert.Equal(box("Menu_8").Right + 1, box("Menu_7").Left);
                 Assert.Equal(width, box("Menu_9").Right);
@@ -76,6 +78,14 @@ namespace ERP.Menu.Classic.Tests
                 Assert.Empty(host.Column("functionItems1"));
                 Assert.Empty(host.Column("functionItems2"));
                 Assert.Equal("Top:guid-TEMPTY", host.Events.Last());
+
+                // A click on a top class's caption raises the button's own ItemClick.
+                Control ta = host.Find("TA");
+                EventInfo itemClick = ta.GetType().GetEvent("ItemClick");
+                Action<object, ClickedArgs> record = (s, e) => host.Record("TopButton", e);
+                itemClick.AddEventHandler(ta, Delegate.CreateDelegate(itemClick.EventHandlerType, record.Target, record.Method));
+                Hosts.Raise(ta.Controls["lblCaption"], "OnClick", EventArgs.Empty);
+                Assert.Equal(MenuData.Guid("TA"), host.Last["TopButton"].Guid);
             }
         }
 
@@ -198,6 +208,9 @@ namespace ERP.Menu.Classic.Tests
                 Assert.Equal(new[] { "F0", "F1" }, host.Column("functionItems1"));
                 Assert.Equal("X1", host.Column("functionItems2").First());
                 Assert.Same(current, functions.CurrItem);
+                // The folder entered meanwhile takes the normal look again when focus leaves it.
+                Control f1 = host.Find("F1");
+                Assert.Same(((PictureBox)f1.Controls["picBack1"]).Image, ((PictureBox)f1.Controls["pic1"]).Image);
 
                 host.Menu.RefreshScreen = false;
                 host.Press("SA2");

@@ -13,6 +13,8 @@ namespace ERP.Menu.Classic.Tests
             using (var host = Hosts.Second(MenuData.Build()))
             {
                 Assert.Equal(new[] { "TA", "TB", "TEMPTY" }, host.Column("menuTopItems1"));
+                // Both function columns fit between the first column's Left and the right edge.
+                Assert.InRange(host.Menu.Width - host.Menu.Controls["functionItems2"].Right, 0, 1);
 
                 host.Press("TA");
                 Assert.Equal(new[] { "SA1", "SA2", "SNOFOLDER" }, host.Column("subSystemItems1"));
