@@ -29,8 +29,8 @@ namespace ERP.Menu.Classic
         public event ClickedHandler ItemClick = null;
 
         /// <summary>
-        /// Starts as an entry that is not in Controls, so Leave and Resize have something to
-        /// compare against before any entry is entered.
+        /// Starts as an entry that is not in Controls, so Leave has something to restyle before
+        /// any entry is entered.
         /// </summary>
         private FunctionItem currItem = new FunctionItem();
 
@@ -81,12 +81,8 @@ namespace ERP.Menu.Classic
         {
             foreach (Control item in this.Controls)
             {
-                // The current entry keeps its width here, and every other control is stretched to
-                // the panel.
-                if (item.Name != currItem.Name)
-                {
-                    ((FunctionItem)item).Width = this.Width - 12;
-                }
+                // Every control, the current entry included, is stretched to the panel.
+                ((FunctionItem)item).Width = this.Width - 12;
             }
         }
 
@@ -173,8 +169,7 @@ namespace ERP.Menu.Classic
                                 item = new FunctionItem();
                                 this.Controls.Add(item);
                             }
-                            // Code becomes the control name, and Resize compares it with the
-                            // current entry.
+                            // Code becomes the control name.
                             item.Name = hashTable["Code"].ToString();
                             item.Caption = hashTable["Name"].ToString();
                             item.Guid = hashTable["Guid"].ToString();
