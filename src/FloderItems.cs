@@ -23,38 +23,9 @@ namespace ERP.Menu.Classic
         #endregion
         #region 事件定义
         public delegate void ClickedHandler(Object sender, ClickedArgs e);
-        private ClickedHandler t;
         #endregion 
         #region 事件
-        /// <summary>
-        /// Handlers are combined with a compare-and-swap loop, so concurrent add or remove calls
-        /// never lose a subscriber: a swap that sees a changed t retries against the new value.
-        /// </summary>
-        public event ClickedHandler ItemClick
-        {
-            add
-            {
-                ClickedHandler oldHandler;
-                ClickedHandler newHandler;
-                do
-                {
-                    oldHandler = t;
-                    newHandler = (ClickedHandler)System.Delegate.Combine(oldHandler, value);
-                }
-                while (System.Threading.Interlocked.CompareExchange(ref t, newHandler, oldHandler) != oldHandler);
-            }
-            remove
-            {
-                ClickedHandler oldHandler;
-                ClickedHandler newHandler;
-                do
-                {
-                    oldHandler = t;
-                    newHandler = (ClickedHandler)System.Delegate.Remove(oldHandler, value);
-                }
-                while (System.Threading.Interlocked.CompareExchange(ref t, newHandler, oldHandler) != oldHandler);
-            }
-        }
+        public event ClickedHandler ItemClick;
         #endregion
         #region 方法
         /// <summary>
@@ -131,8 +102,8 @@ namespace ERP.Menu.Classic
                     item.Top = top;
                     item.Left = left;
                     item.Visible = true;
-                    // The first entry is selected, made current and announced at once. t is called
-                    // without a null check, so ItemClick must have a subscriber before CreateItems
+                    // The first entry is selected, made current and announced at once. ItemClick is
+                    // raised without a null check, so it must have a subscriber before CreateItems
                     // runs with a non-empty list.
                     if (i == 0)
                     {
@@ -142,7 +113,7 @@ namespace ERP.Menu.Classic
                         args.Guid = item.Guid;
                         args.Caption = item.Caption;
                         args.Name = item.Name;
-                        t(this, args);
+                        ItemClick(this, args);
                     }
                     else
                         item.BtnStatus = 0;
@@ -199,7 +170,7 @@ namespace ERP.Menu.Classic
                         ((FloderItem)c).BtnStatus = 0;
                     }
                 }
-                t(this, e);
+                ItemClick(this, e);
             }
         }
         /// <summary>
@@ -231,7 +202,7 @@ namespace ERP.Menu.Classic
         {
             // Unlike item_ItemEnter, this only changes the selection when there is a subscriber,
             // and it leaves the clicked button's own status as it is.
-            if (t != null)
+            if (ItemClick != null)
             {
                 currItem = (FloderItem)sender;
                 foreach (Control c in this.Controls)
@@ -241,7 +212,7 @@ namespace ERP.Menu.Classic
                         ((FloderItem)c).BtnStatus = 0;
                     }
                 }
-                t(this, e);
+                ItemClick(this, e);
             }
         }
 

@@ -15,8 +15,6 @@ namespace ERP.Menu.Classic
         private string guid = "";
         private int btnStatus = 0;
         private string caption = "子系统组";
-        private ClickedHandler itemClick;
-        private EnterHandler itemEnter;
         private Label lblCaption;
         private PictureBox pic;
         private PictureBox picBack;
@@ -52,14 +50,14 @@ namespace ERP.Menu.Classic
             {
                 this.BtnStatus = 1;
             }
-            if (this.itemEnter != null)
+            if (this.ItemEnter != null)
             {
                 ClickedArgs e2 = new ClickedArgs();
                 // Name carries the label's control name, not the item's Code.
                 e2.Name = this.lblCaption.Name;
                 e2.Caption = this.lblCaption.Text;
                 e2.Guid = this.guid;
-                this.itemEnter(this, e2);
+                this.ItemEnter(this, e2);
             }
         }
 
@@ -139,13 +137,13 @@ namespace ERP.Menu.Classic
             {
                 this.BtnStatus = 1;
             }
-            if (this.itemClick != null)
+            if (this.ItemClick != null)
             {
                 ClickedArgs e2 = new ClickedArgs();
                 e2.Name = this.lblCaption.Name;
                 e2.Caption = this.lblCaption.Text;
                 e2.Guid = this.guid;
-                this.itemClick(this, e2);
+                this.ItemClick(this, e2);
             }
         }
 
@@ -227,61 +225,9 @@ namespace ERP.Menu.Classic
             }
         }
 
-        public event ClickedHandler ItemClick
-        {
-            add
-            {
-                ClickedHandler handler;
-                ClickedHandler current = this.itemClick;
-                do
-                {
-                    handler = current;
-                    ClickedHandler handler3 = (ClickedHandler) Delegate.Combine(handler, value);
-                    current = System.Threading.Interlocked.CompareExchange<ClickedHandler>(ref this.itemClick, handler3, handler);
-                }
-                while (current != handler);
-            }
-            remove
-            {
-                ClickedHandler handler;
-                ClickedHandler current = this.itemClick;
-                do
-                {
-                    handler = current;
-                    ClickedHandler handler3 = (ClickedHandler) Delegate.Remove(handler, value);
-                    current = System.Threading.Interlocked.CompareExchange<ClickedHandler>(ref this.itemClick, handler3, handler);
-                }
-                while (current != handler);
-            }
-        }
+        public event ClickedHandler ItemClick;
 
-        public event EnterHandler ItemEnter
-        {
-            add
-            {
-                EnterHandler handler;
-                EnterHandler current = this.itemEnter;
-                do
-                {
-                    handler = current;
-                    EnterHandler handler3 = (EnterHandler) Delegate.Combine(handler, value);
-                    current = System.Threading.Interlocked.CompareExchange<EnterHandler>(ref this.itemEnter, handler3, handler);
-                }
-                while (current != handler);
-            }
-            remove
-            {
-                EnterHandler handler;
-                EnterHandler current = this.itemEnter;
-                do
-                {
-                    handler = current;
-                    EnterHandler handler3 = (EnterHandler) Delegate.Remove(handler, value);
-                    current = System.Threading.Interlocked.CompareExchange<EnterHandler>(ref this.itemEnter, handler3, handler);
-                }
-                while (current != handler);
-            }
-        }
+        public event EnterHandler ItemEnter;
 
         public string Guid
         {

@@ -14,7 +14,6 @@ namespace ERP.Menu.Classic
     internal class MenuTopItems : UserControl
     {
         private IContainer components = null;
-        private ClickedHandler itemClick;
         /// <summary>
         /// Starts as a detached placeholder so handlers can reset its status before any real button
         /// is current.
@@ -143,7 +142,7 @@ namespace ERP.Menu.Classic
         /// </summary>
         private void item_ItemClick(object sender, ClickedArgs e)
         {
-            if (this.itemClick != null)
+            if (this.ItemClick != null)
             {
                 this.currItem = (MenuTopItem) sender;
                 foreach (Control control in this.Controls)
@@ -153,7 +152,7 @@ namespace ERP.Menu.Classic
                         ((MenuTopItem) control).BtnStatus = 0;
                     }
                 }
-                this.itemClick(this, e);
+                this.ItemClick(this, e);
             }
         }
 
@@ -172,7 +171,7 @@ namespace ERP.Menu.Classic
                 Application.DoEvents();
                 // Raised without a null check, so a handler must be attached to ItemClick before
                 // focus can reach a button.
-                this.itemClick(this, e);
+                this.ItemClick(this, e);
             }
         }
 
@@ -205,37 +204,7 @@ namespace ERP.Menu.Classic
             }
         }
 
-        /// <summary>
-        /// Lock-free subscription: retries the compare-exchange until no other thread changed the
-        /// list in between.
-        /// </summary>
-        public event ClickedHandler ItemClick
-        {
-            add
-            {
-                ClickedHandler handler;
-                ClickedHandler current = this.itemClick;
-                do
-                {
-                    handler = current;
-                    ClickedHandler handler3 = (ClickedHandler) Delegate.Combine(handler, value);
-                    current = System.Threading.Interlocked.CompareExchange<ClickedHandler>(ref this.itemClick, handler3, handler);
-                }
-                while (current != handler);
-            }
-            remove
-            {
-                ClickedHandler handler;
-                ClickedHandler current = this.itemClick;
-                do
-                {
-                    handler = current;
-                    ClickedHandler handler3 = (ClickedHandler) Delegate.Remove(handler, value);
-                    current = System.Threading.Interlocked.CompareExchange<ClickedHandler>(ref this.itemClick, handler3, handler);
-                }
-                while (current != handler);
-            }
-        }
+        public event ClickedHandler ItemClick;
 
         public System.Collections.ArrayList Items
         {
