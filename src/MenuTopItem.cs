@@ -52,12 +52,12 @@ namespace ERP.Menu.Classic
             }
             if (this.ItemEnter != null)
             {
-                ClickedArgs e2 = new ClickedArgs();
+                ClickedArgs args = new ClickedArgs();
                 // Name carries the label's control name, not the item's Code.
-                e2.Name = this.lblCaption.Name;
-                e2.Caption = this.lblCaption.Text;
-                e2.Guid = this.guid;
-                this.ItemEnter(this, e2);
+                args.Name = this.lblCaption.Name;
+                args.Caption = this.lblCaption.Text;
+                args.Guid = this.guid;
+                this.ItemEnter(this, args);
             }
         }
 
@@ -72,7 +72,7 @@ namespace ERP.Menu.Classic
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(MenuTopItem));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(MenuTopItem));
             this.lblCaption = new Label();
             this.picBack = new PictureBox();
             this.picFore = new PictureBox();
@@ -82,34 +82,34 @@ namespace ERP.Menu.Classic
             ((ISupportInitialize) this.pic).BeginInit();
             base.SuspendLayout();
             this.lblCaption.Cursor = Cursors.Hand;
-            this.lblCaption.Image = (Image) manager.GetObject("lblCaption.Image");
+            this.lblCaption.Image = (Image) resources.GetObject("lblCaption.Image");
             this.lblCaption.Location = new Point(0, 0);
             this.lblCaption.Name = "lblCaption";
-            this.lblCaption.Size = new Size(0x17, 0x41);
+            this.lblCaption.Size = new Size(23, 65);
             this.lblCaption.TabIndex = 5;
             this.lblCaption.Text = "我的菜单项";
             this.lblCaption.TextAlign = ContentAlignment.MiddleCenter;
-            this.picBack.Image = (Image) manager.GetObject("picBack.Image");
-            this.picBack.Location = new Point(0x7f, 40);
+            this.picBack.Image = (Image) resources.GetObject("picBack.Image");
+            this.picBack.Location = new Point(127, 40);
             this.picBack.Name = "picBack";
-            this.picBack.Size = new Size(0x17, 0x41);
+            this.picBack.Size = new Size(23, 65);
             this.picBack.SizeMode = PictureBoxSizeMode.AutoSize;
             this.picBack.TabIndex = 6;
             this.picBack.TabStop = false;
             this.picBack.Visible = false;
-            this.picFore.Image = (Image) manager.GetObject("picFore.Image");
-            this.picFore.Location = new Point(0x3a, 0x35);
+            this.picFore.Image = (Image) resources.GetObject("picFore.Image");
+            this.picFore.Location = new Point(58, 53);
             this.picFore.Name = "picFore";
-            this.picFore.Size = new Size(0x17, 0x41);
+            this.picFore.Size = new Size(23, 65);
             this.picFore.SizeMode = PictureBoxSizeMode.AutoSize;
             this.picFore.TabIndex = 7;
             this.picFore.TabStop = false;
             this.picFore.Visible = false;
             this.pic.Cursor = Cursors.Hand;
-            this.pic.Image = (Image) manager.GetObject("pic.Image");
+            this.pic.Image = (Image) resources.GetObject("pic.Image");
             this.pic.Location = new Point(0, 0);
             this.pic.Name = "pic";
-            this.pic.Size = new Size(0x17, 0x41);
+            this.pic.Size = new Size(23, 65);
             this.pic.SizeMode = PictureBoxSizeMode.AutoSize;
             this.pic.TabIndex = 8;
             this.pic.TabStop = false;
@@ -122,7 +122,7 @@ namespace ERP.Menu.Classic
             base.Controls.Add(this.picBack);
             base.DoubleBuffered = true;
             base.Name = "MenuTopItem";
-            base.Size = new Size(0x17, 0x41);
+            base.Size = new Size(23, 65);
             ((ISupportInitialize) this.picBack).EndInit();
             ((ISupportInitialize) this.picFore).EndInit();
             ((ISupportInitialize) this.pic).EndInit();
@@ -139,11 +139,11 @@ namespace ERP.Menu.Classic
             }
             if (this.ItemClick != null)
             {
-                ClickedArgs e2 = new ClickedArgs();
-                e2.Name = this.lblCaption.Name;
-                e2.Caption = this.lblCaption.Text;
-                e2.Guid = this.guid;
-                this.ItemClick(this, e2);
+                ClickedArgs args = new ClickedArgs();
+                args.Name = this.lblCaption.Name;
+                args.Caption = this.lblCaption.Text;
+                args.Guid = this.guid;
+                this.ItemClick(this, args);
             }
         }
 

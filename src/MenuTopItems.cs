@@ -45,9 +45,9 @@ namespace ERP.Menu.Classic
             this.Controls.Clear();
             if (this.items.Count > 0)
             {
-                int num;
-                int num2 = 10;
-                int num4 = 0;
+                int firstColumnCount;
+                int top = 10;
+                int left = 0;
                 MenuTopItem item;
                 int count = this.items.Count;
                 // More than six items split into two columns: e.g. 9 items give 4 in the first
@@ -55,22 +55,22 @@ namespace ERP.Menu.Classic
                 // right.
                 if (count > 6)
                 {
-                    num = count / 2;
+                    firstColumnCount = count / 2;
                 }
                 else
                 {
-                    num = count;
-                    num4 = 0x17;
+                    firstColumnCount = count;
+                    left = 23;
                 }
                 count = 0;
                 for (int i = 0; i < this.items.Count; i++)
                 {
                     // Starting a new column moves 23 pixels right and back to the top; the first
                     // column starts at 10, the second at 0.
-                    if (count == num)
+                    if (count == firstColumnCount)
                     {
-                        num4 += 0x17;
-                        num2 = 0;
+                        left += 23;
+                        top = 0;
                     }
                     item = new MenuTopItem();
                     // Throws if an entry lacks one of the keys, since ToString is called on the
@@ -79,8 +79,8 @@ namespace ERP.Menu.Classic
                     item.Name = this.hashTable["Code"].ToString();
                     item.Caption = this.hashTable["Name"].ToString();
                     item.Guid = this.hashTable["Guid"].ToString();
-                    item.Top = num2;
-                    item.Left = num4;
+                    item.Top = top;
+                    item.Left = left;
                     item.Visible = true;
                     this.Controls.Add(item);
                     // The first button starts highlighted and becomes current.
@@ -97,7 +97,7 @@ namespace ERP.Menu.Classic
                     item.ItemEnter -= new MenuTopItem.EnterHandler(this.item_ItemEnter);
                     item.ItemEnter += new MenuTopItem.EnterHandler(this.item_ItemEnter);
                     // Buttons overlap by one pixel so adjacent borders merge.
-                    num2 = ((num2 + item.Height) - 1);
+                    top = top + item.Height - 1;
                     if (count == (this.items.Count - 1))
                     {
                         // Panel width follows the last button, which sits in the rightmost column.
@@ -126,7 +126,7 @@ namespace ERP.Menu.Classic
             this.BackColor = Color.Transparent;
             base.DoubleBuffered = true;
             base.Name = "MenuTopItems";
-            base.Size = new Size(0x44, 0x14c);
+            base.Size = new Size(68, 332);
             this.ResumeLayout(false);
         }
 
