@@ -105,11 +105,11 @@ namespace ERP.Menu.Classic
 			BtnStatus = 1;
 			if (ItemEnter != null)
 			{
-				ClickedArgs jjtmp = new ClickedArgs();
-				jjtmp.Name = this.lblCaption.Name;
-				jjtmp.Guid = this.guid;
-				jjtmp.Caption = this.lblCaption.Text;
-				ItemEnter(this, jjtmp);
+				ClickedArgs args = new ClickedArgs();
+				args.Name = this.lblCaption.Name;
+				args.Guid = this.guid;
+				args.Caption = this.lblCaption.Text;
+				ItemEnter(this, args);
 			}
 		}
 		public delegate void EnterHandler(object sender, ClickedArgs e);

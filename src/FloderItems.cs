@@ -78,7 +78,7 @@ namespace ERP.Menu.Classic
             visibleCount = 0;
             if (items.Count > 0)
             {
-                int top = 6, left = 6, lastLeft = 0;
+                int top = 6, left = 6;
                 for (int j = 0; j < items.Count; j++)
                 {
                     visibleCount++;
@@ -124,7 +124,6 @@ namespace ERP.Menu.Classic
                     // Buttons stack downward from 6 px with a 2 px gap; for example, 20 px tall
                     // buttons sit at tops of 6, 28 and 50.
                     top = top + item.Height + 2;
-                    lastLeft = item.Left + item.Width;
                     // Width leaves 12 px free, matching the 6 px left margin on both sides.
                     item.Width = this.Width - 12;
                     i++;

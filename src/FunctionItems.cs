@@ -113,7 +113,6 @@ namespace ERP.Menu.Classic
                 {
                     int top = 6;
                     int left = 6;
-                    int tempLeft = 0;
                     for (int i = 0; i < items.Count; i++)
                     {
                         // Separators count toward the total as well as entries.
@@ -152,7 +151,6 @@ namespace ERP.Menu.Classic
                             item.Left = left;
                             item.Visible = true;
                             top = top + item.Height + 2;
-                            tempLeft = item.Left + item.Width;
                             // The 6-pixel left margin is mirrored on the right: a 68-pixel panel
                             // gives 56-pixel rows.
                             item.Width = this.Width - 12;
@@ -188,13 +186,6 @@ namespace ERP.Menu.Classic
                             if (count == 0)
                             {
                                 item.BtnStatus = 1;
-                                ClickedArgs jjtmp = new ClickedArgs();
-                                jjtmp.Guid = item.Guid;
-                                jjtmp.Caption = item.Caption;
-                                jjtmp.Name = item.Name;
-                                jjtmp.OtherInformation = item.OtherInformation;
-                                jjtmp.ExePath = item.ExePath;
-                                jjtmp.ReportGuid = item.ReportGuid;
                             }
                             else
                                 item.BtnStatus = 0;
@@ -222,7 +213,6 @@ namespace ERP.Menu.Classic
                             // Rows are laid out with a 2-pixel gap, starting 6 pixels from the
                             // top.
                             top = top + item.Height + 2;
-                            tempLeft = item.Left + item.Width;
                             item.Width = this.Width - 12;
                         }
                         count++;

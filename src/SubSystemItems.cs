@@ -92,16 +92,16 @@ namespace ERP.Menu.Classic
                     item.Name = hashTable["Code"].ToString();
                     item.Caption = hashTable["Name"].ToString();
                     item.Guid = hashTable["Guid"].ToString();
-                    byte[] countBytes = null;
+                    byte[] imageBytes = null;
                     // A missing key yields null, which also skips the image.
                     if (hashTable["FImage"] != DBNull.Value)
-                        countBytes = (byte[])hashTable["FImage"];
+                        imageBytes = (byte[])hashTable["FImage"];
                     item.SetImage(null);
-                    if (countBytes != null)
+                    if (imageBytes != null)
                     {
                         try
                         {
-                            MemoryStream ms = new MemoryStream(countBytes);
+                            MemoryStream ms = new MemoryStream(imageBytes);
                             item.SetImage(System.Drawing.Image.FromStream(ms));
                         }
                         catch (Exception e)
