@@ -426,18 +426,18 @@ namespace ERP.Menu.Classic
         }
 
         /// <summary>
-        /// This fills newObject1 with the first top class whose IsVisible is true, and newObject2
+        /// This fills topClass with the first top class whose IsVisible is true, and subSystem
         /// with the first visible sub-system under it. Both arguments are cleared first, so empty
         /// Guids mean nothing visible was found.
         /// </summary>
-        public bool SetFocus(ClickedArgs newObject1, ClickedArgs newObject2)
+        public bool SetFocus(ClickedArgs topClass, ClickedArgs subSystem)
         {
-            newObject1.Name = "";
-            newObject1.Guid = "";
-            newObject1.Caption = "";
-            newObject2.Name = "";
-            newObject2.Guid = "";
-            newObject2.Caption = "";
+            topClass.Name = "";
+            topClass.Guid = "";
+            topClass.Caption = "";
+            subSystem.Name = "";
+            subSystem.Guid = "";
+            subSystem.Caption = "";
 
             try
             {
@@ -449,22 +449,22 @@ namespace ERP.Menu.Classic
                     // works for both boolean and numeric columns.
                     if (topTable.Rows[i]["IsVisible"].ToString().ToUpper() == "TRUE" || topTable.Rows[i]["IsVisible"].ToString().ToUpper() == "1")
                     {
-                        newObject1.Name = topTable.Rows[i]["Name"].ToString();
-                        newObject1.Guid = topTable.Rows[i]["Guid"].ToString();
-                        newObject1.Caption = topTable.Rows[i]["Name"].ToString();
+                        topClass.Name = topTable.Rows[i]["Name"].ToString();
+                        topClass.Guid = topTable.Rows[i]["Guid"].ToString();
+                        topClass.Caption = topTable.Rows[i]["Name"].ToString();
 
                         // This replaces the shared DefaultView filter of the sub-system table,
                         // which the top-class click handler also sets.
-                        mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView.RowFilter = "MenuTopClassGuid='" + newObject1.Guid + "'";
+                        mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView.RowFilter = "MenuTopClassGuid='" + topClass.Guid + "'";
                         if (mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView.Count > 0)
                         {
                             for (int j = 0; j < mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView.Count; j++)
                             {
                                 if (mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["IsVisible"].ToString().ToUpper() == "TRUE" || mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["IsVisible"].ToString().ToUpper() == "1")
                                 {
-                                    newObject2.Name = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Name"].ToString();
-                                    newObject2.Guid = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Guid"].ToString();
-                                    newObject2.Caption = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Name"].ToString();
+                                    subSystem.Name = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Name"].ToString();
+                                    subSystem.Guid = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Guid"].ToString();
+                                    subSystem.Caption = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Name"].ToString();
                                     mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView.RowFilter = "";
                                     break;
                                 }

@@ -538,19 +538,19 @@ namespace ERP.Menu.Classic
         #endregion
 
         /// <summary>
-        /// Picks the default entry. newObject1 gets the first visible top-level row in table order,
-        /// not OrderIndex order, and newObject2 gets the first visible subsystem under it. Both are
+        /// Picks the default entry. topClass gets the first visible top-level row in table order,
+        /// not OrderIndex order, and subSystem gets the first visible subsystem under it. Both are
         /// emptied first, so an empty Guid means nothing visible was found. The method returns true
         /// in every case, even after an error.
         /// </summary>
-        public bool SetFocus(ClickedArgs newObject1, ClickedArgs newObject2)
+        public bool SetFocus(ClickedArgs topClass, ClickedArgs subSystem)
         {
-            newObject1.Name = "";
-            newObject1.Guid = "";
-            newObject1.Caption = "";
-            newObject2.Name = "";
-            newObject2.Guid = "";
-            newObject2.Caption = "";
+            topClass.Name = "";
+            topClass.Guid = "";
+            topClass.Caption = "";
+            subSystem.Name = "";
+            subSystem.Guid = "";
+            subSystem.Caption = "";
             try
             {
                 DataTable dtTopClass = mainMenuData.Tables[mainMenuData.Table_MenuTopClass];
@@ -560,21 +560,21 @@ namespace ERP.Menu.Classic
                     // boolean and numeric columns are accepted.
                     if (dtTopClass.Rows[i]["IsVisible"].ToString().ToUpper() == "TRUE" || dtTopClass.Rows[i]["IsVisible"].ToString().ToUpper() == "1")
                     {
-                        newObject1.Name = dtTopClass.Rows[i]["Name"].ToString();
-                        newObject1.Guid = dtTopClass.Rows[i]["Guid"].ToString();
-                        newObject1.Caption = dtTopClass.Rows[i]["Name"].ToString();
+                        topClass.Name = dtTopClass.Rows[i]["Name"].ToString();
+                        topClass.Guid = dtTopClass.Rows[i]["Guid"].ToString();
+                        topClass.Caption = dtTopClass.Rows[i]["Name"].ToString();
                         // This filter is set on the shared subsystem view, and it is cleared only
                         // when a visible subsystem is found.
-                        mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView.RowFilter = "MenuTopClassGuid='" + newObject1.Guid + "'";
+                        mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView.RowFilter = "MenuTopClassGuid='" + topClass.Guid + "'";
                         if (mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView.Count > 0)
                         {
                             for (int j = 0; j < mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView.Count; j++)
                             {
                                 if (mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["IsVisible"].ToString().ToUpper() == "TRUE" || mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["IsVisible"].ToString().ToUpper() == "1")
                                 {
-                                    newObject2.Name = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Name"].ToString();
-                                    newObject2.Guid = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Guid"].ToString();
-                                    newObject2.Caption = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Name"].ToString();
+                                    subSystem.Name = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Name"].ToString();
+                                    subSystem.Guid = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Guid"].ToString();
+                                    subSystem.Caption = mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView[j]["Name"].ToString();
                                     mainMenuData.Tables[mainMenuData.Table_MenuSubSystem].DefaultView.RowFilter = "";
                                     break;
                                 }
