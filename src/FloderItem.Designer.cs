@@ -84,8 +84,8 @@ namespace ERP.Menu.Classic
 			// 该调用是 Windows.Forms 窗体设计器所必需的。
 			InitializeComponent();
 
-			this.Load += new EventHandler(MenuTopItem_Load);
-			this.Resize += new EventHandler(MenuTopItem_Resize);
+			this.Load += new EventHandler(FloderItem_Load);
+			this.Resize += new EventHandler(FloderItem_Resize);
 			this.lblCaption.MouseDown += new MouseEventHandler(item_MouseDown);
 			this.pic1.MouseDown += new MouseEventHandler(item_MouseDown);
 			this.pic2.MouseDown += new MouseEventHandler(item_MouseDown);
@@ -122,14 +122,14 @@ namespace ERP.Menu.Classic
 		private void item_Click(object sender, EventArgs e)
 		{
 		}
-		private void MenuTopItem_Resize(object sender, EventArgs e)
+		private void FloderItem_Resize(object sender, EventArgs e)
 		{
 			this.Height = pic2.Height;
 			this.lblCaption.Width = pic2.Width;
 			this.lblCaption.Left = pic2.Left;
 			this.lblCaption.Top = 0;
 		}
-		private void MenuTopItem_Load(object sender, EventArgs e)
+		private void FloderItem_Load(object sender, EventArgs e)
 		{
 		}
 

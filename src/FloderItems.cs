@@ -37,15 +37,15 @@ namespace ERP.Menu.Classic
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.UserPaint, true);
             InitializeComponent();
-            this.Leave += new EventHandler(FunctionItems_Leave);
-            this.Resize += new EventHandler(FunctionItems_Resize);
+            this.Leave += new EventHandler(FloderItems_Leave);
+            this.Resize += new EventHandler(FloderItems_Resize);
         }
         /// <summary>
         ///  重制大小事件
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void FunctionItems_Resize(object sender, EventArgs e)
+        void FloderItems_Resize(object sender, EventArgs e)
         {
             foreach (Control item in Controls)
             {
@@ -57,7 +57,7 @@ namespace ERP.Menu.Classic
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void FunctionItems_Leave(object sender, EventArgs e)
+        void FloderItems_Leave(object sender, EventArgs e)
         {
             if (currItem != null)
             {

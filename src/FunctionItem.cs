@@ -18,8 +18,8 @@ namespace ERP.Menu.Classic
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);//UserControl重绘的时候闪烁
             this.SetStyle(ControlStyles.UserPaint, true);
             InitializeComponent();
-            this.Load += new EventHandler(MenuTopItem_Load);
-            this.Resize += new EventHandler(MenuTopItem_Resize);
+            this.Load += new EventHandler(FunctionItem_Load);
+            this.Resize += new EventHandler(FunctionItem_Resize);
 
             pic1.DoubleClick += new EventHandler(item_DoubleClick);
             pic2.DoubleClick += new EventHandler(item_DoubleClick);
@@ -129,7 +129,7 @@ namespace ERP.Menu.Classic
             }
         }
 
-        private void MenuTopItem_Resize(object sender, EventArgs e)
+        private void FunctionItem_Resize(object sender, EventArgs e)
         {
             // The item is held to the middle piece's height, and the caption is laid exactly over
             // that piece so the text sits on its stretched image. With the designer's width of
@@ -141,7 +141,7 @@ namespace ERP.Menu.Classic
             lblCaption.Top = 0;
         }
 
-        private void MenuTopItem_Load(object sender, EventArgs e)
+        private void FunctionItem_Load(object sender, EventArgs e)
         {
 
         }

@@ -245,7 +245,7 @@ namespace ERP.Menu.Classic
                 // Removing first keeps a single subscription even when CreateItems is called more
                 // than once.
                 menuTopItems1.ItemClick -= new MenuTopItems.ClickedHandler(menuTopItems1_ItemClick);
-                menuTopItems1.ItemClick += new MenuTopItems.ClickedHandler(menuTopItems1_ItemClick); ;
+                menuTopItems1.ItemClick += new MenuTopItems.ClickedHandler(menuTopItems1_ItemClick);
                 menuTopItems1.Items = lstTop;
                 menuTopItems1.CreateItems();
 
@@ -299,7 +299,7 @@ namespace ERP.Menu.Classic
                 // however many times this runs. Without the removal, each click would add another
                 // handler and raise ItemClick more than once.
                 functionItems2.ItemClick -= new FunctionItems.ClickedHandler(functionItems2_ItemClick);
-                functionItems2.ItemClick += new FunctionItems.ClickedHandler(functionItems2_ItemClick); ;
+                functionItems2.ItemClick += new FunctionItems.ClickedHandler(functionItems2_ItemClick);
                 functionItems2.Items = lstRight;
                 functionItems2.CreateItems();
 
@@ -348,7 +348,7 @@ namespace ERP.Menu.Classic
 
                 // Removing first keeps one handler per click, as for the other columns.
                 functionItems1.ItemClick -= new FloderItems.ClickedHandler(functionItems1_ItemClick);
-                functionItems1.ItemClick += new FloderItems.ClickedHandler(functionItems1_ItemClick); ;
+                functionItems1.ItemClick += new FloderItems.ClickedHandler(functionItems1_ItemClick);
                 functionItems1.Items = lstCenter;
                 functionItems1.CreateItems();
                 // With no folders to show, the old function buttons are hidden. Otherwise the
@@ -397,7 +397,7 @@ namespace ERP.Menu.Classic
 
                 // Removing first keeps one handler, so a sub-system click runs its handler once.
                 subSystemItems1.ItemClick -= new SubSystemItems.ClickedHandler(subSystemItems1_ItemClick);
-                subSystemItems1.ItemClick += new SubSystemItems.ClickedHandler(subSystemItems1_ItemClick); ;
+                subSystemItems1.ItemClick += new SubSystemItems.ClickedHandler(subSystemItems1_ItemClick);
                 subSystemItems1.Items = lstLeft;
                 subSystemItems1.CreateItems();
                 // If the new top class has no sub-systems, both function columns are emptied on

@@ -207,16 +207,16 @@ namespace ERP.Menu.Classic
             SetStyle(ControlStyles.UserPaint, true);
             #endregion
             this.InitializeComponent();
-            this.Load += new EventHandler(MainMenu_Load);
-            this.Resize += new EventHandler(MainMenu_Resize);
-            this.Leave += new EventHandler(MainMenu_Leave);
+            this.Load += new EventHandler(NewMainMenu_Load);
+            this.Resize += new EventHandler(NewMainMenu_Resize);
+            this.Leave += new EventHandler(NewMainMenu_Leave);
         }
         /// <summary>
         /// 主菜单事件
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void MainMenu_Leave(object sender, EventArgs e)
+        void NewMainMenu_Leave(object sender, EventArgs e)
         {
             // Leaving the menu takes every item panel out of the tab order.
             this.menuTopItems1.TabStop = false;
@@ -229,7 +229,7 @@ namespace ERP.Menu.Classic
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void MainMenu_Resize(object sender, EventArgs e)
+        void NewMainMenu_Resize(object sender, EventArgs e)
         {
             try
             {
@@ -250,7 +250,7 @@ namespace ERP.Menu.Classic
                 functionItems2.Width = iWidth;
                 // The second column starts where the first ends. With the designer layout that is
                 // 300 + 431 = 731.
-                functionItems2.Left = this.functionItems1.Left + this.functionItems1.Width; ;
+                functionItems2.Left = this.functionItems1.Left + this.functionItems1.Width;
                 // The header image above the first column fills its width minus the Menu_6 cap.
                 // With a 64-wide cap this is 431 - 64 = 367.
                 this.Menu_8.Width = this.functionItems1.Width - this.Menu_6.Width;
@@ -276,7 +276,7 @@ namespace ERP.Menu.Classic
             }
         }
 
-        private void MainMenu_Load(object sender, EventArgs e)
+        private void NewMainMenu_Load(object sender, EventArgs e)
         {
             try
             {
@@ -318,7 +318,7 @@ namespace ERP.Menu.Classic
             // Layout runs after the skin images are set because Menu_6 and Menu_7 use AutoSize.
             // Their widths come from the loaded images, and the positions above depend on them. It
             // also runs when loading the images throws, since that exception is swallowed.
-            MainMenu_Resize(null, null);
+            NewMainMenu_Resize(null, null);
         }
 
         #region 创建菜单元素

@@ -91,8 +91,8 @@ namespace ERP.Menu.Classic
 
             // Load and Resize both force the control to the size of pic, so the item always
             // matches its background image.
-            Load += new EventHandler(MenuTopItem_Load);
-            Resize += new EventHandler(MenuTopItem_Resize);
+            Load += new EventHandler(SubSystemItem_Load);
+            Resize += new EventHandler(SubSystemItem_Resize);
             pic.Click += new EventHandler(item_Click);
             picCenter.Click += new EventHandler(item_Click);
             lblCaption.Click += new EventHandler(item_Click);
@@ -153,13 +153,13 @@ namespace ERP.Menu.Classic
             }
         }
 
-        void MenuTopItem_Resize(object sender, EventArgs e)
+        void SubSystemItem_Resize(object sender, EventArgs e)
         {
             this.Width = pic.Width;
             this.Height = pic.Height;
         }
 
-        void MenuTopItem_Load(object sender, EventArgs e)
+        void SubSystemItem_Load(object sender, EventArgs e)
         {
            pic.Top = 0;
            pic.Left = 0; 
